@@ -49,7 +49,8 @@ public class Bottom : MonoBehaviour {
 	}
 	//**************************************KEYBORD***********
 	public void Update () {
-		// Keyboard input is read even during a pause; only touch is gated by RoundPause.
+		// Keyboard input is read even during a pause, though the reset at the end of Update stops
+		// the ship then; only touch is gated by RoundPause.
 		if(Input.GetKeyDown("down") && Bomb.BombFlag==0) Bomb.BombFlag=1;
 			
 		// Right is checked before left, so when both keys are held, left wins for this frame.
@@ -139,10 +140,10 @@ public class Bottom : MonoBehaviour {
 			BottomDestroy2 = GameObject.Find("BombBottom2");
             Destroy(BottomDestroy2);
 			}
-		// With no touch or while paused, movement and highlights are reset. This also stops
-		// keyboard movement whenever no finger is down.
+		// With no touch or while paused, movement and highlights are reset; a held left or right
+		// key keeps steering unless paused.
 		if(Input.touchCount==0 || MenuBottomActivate.RoundPause !=0){
-			All.ShipVechicle =0;
+			if(MenuBottomActivate.RoundPause !=0 || !(Input.GetKey("left") || Input.GetKey("right"))) All.ShipVechicle =0;
 			FlagLigt=0;
 			BottomDestroy = GameObject.Find("LiteLeft");
 			if(BottomDestroy!=null) Destroy(BottomDestroy);
