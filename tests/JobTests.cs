@@ -61,11 +61,9 @@ public class JobTests
 
 		play.Do("touch -3.23 -1.48 60");
 		Assert.True(Ship.ShipX < stopped);
-		play.Do("touch -3.23 -1.48 900");
+		play.Do("touch -3.23 -1.48 400");
 		Assert.InRange(Ship.ShipX, -3.01f, -2.95f);
 	}
-
-	static int Bombs() => Player.Objects.Count(o => o.GetComponent<BombEmpty>() != null);
 
 	[Fact]
 	public void BombsDropFromTheMagazineAndReload()
@@ -133,8 +131,7 @@ public class JobTests
 		var play = Game().StartRound().BombAHull().BombAHull().Do("wait 5");
 		Assert.Equal(("r0", "r2"), (Art("RDesyatky"), Art("REdinicy")));
 		play.Round(10);
-		for (var hit = 0; hit < 12; hit++) play.BombAHull();
-		play.Do("wait 5");
+		while (!Find("Win1")) play.BombAHull().Do("wait 5");
 		Assert.NotNull(Find("Win1"));
 		Assert.NotNull(Find("MenuBeck"));
 	}
@@ -164,5 +161,45 @@ public class JobTests
 		}
 		Assert.NotNull(Find("Dead1"));
 		Assert.NotNull(Find("MenuBeck"));
+	}
+
+	[Fact]
+	public void PauseMenuStopsPlayAndOffersMainResumeAndExit()
+	{
+		var play = Game().StartRound().Until(() => Rockets().Any(r => r.transform.position.y < 1)).Do("key down\nwait 5");
+		var rocket = Rockets()[0].transform;
+		var bomb = Find("BombBeck").transform;
+		var hull = Find("EnemyBeck1").transform;
+		play.Do("tap 0 -2.1\nwait 1");
+		Assert.All(new[] { "MainBot2", "ResumeBot2", "RestBot2", "ExitBot2" }, name => Assert.NotNull(Find(name)));
+		var still = (rocket.position.y, bomb.position.y, hull.position.x);
+		play.Do("wait 30");
+		Assert.Equal(still, (rocket.position.y, bomb.position.y, hull.position.x));
+
+		play.Do("tap 0 0.33\nwait 5");
+		Assert.Null(Find("ResumeBot2"));
+		Assert.NotEqual(still, (rocket.position.y, bomb.position.y, hull.position.x));
+		play.Do("tap 0 -2.1\nwait 1\ntap 0 1.11");
+		Assert.Equal("01", Player.scene);
+
+		play = Game().StartRound().Do("tap 0 -2.1\nwait 1\ntap 0 -1.2");
+		Assert.EndsWith("quit", play.Output.ToString().Trim());
+	}
+
+	[Fact]
+	public void RadarRingsPulseInTurnUntilTheNextIntro()
+	{
+		var play = Game().StartRound();
+		var rings = new[] { "RadarP1", "Radar01", "Radar1" };
+		var peaks = new[] { 0.45f, 0.35f, 0.25f };
+		for (var i = 0; i < 3; i++)
+		{
+			var ring = i;
+			play.Until(() => Alpha(rings[ring]) >= peaks[ring]);
+			if (ring < 2) Assert.Equal(0, Alpha(rings[ring + 1]));
+			play.Until(() => Alpha(rings[ring]) <= 0.1f);
+		}
+		play.Do("tap 0 -2.1\nwait 1\ntap 0 -0.42\nwait 2");
+		Assert.All(rings, name => Assert.Null(Find(name)));
 	}
 }

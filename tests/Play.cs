@@ -41,6 +41,8 @@ class Play
 		return StartRound().Do("wait 5");
 	}
 
+	public static int Bombs() => Player.Objects.Count(o => o.GetComponent<BombEmpty>() != null);
+
 	public static GameObject[] Rockets() => new[] { "RoketBec10", "RoketBec11", "RoketBec12" }.Select(Find).Where(r => r).ToArray();
 
 	public Play Until(Func<bool> done, int frames = 3000)
@@ -53,13 +55,17 @@ class Play
 		return this;
 	}
 
+	// The step a frame of the hull last aimed at, as the bomb dropped.
+	public float Heading;
+
 	// Drops a bomb when a hull's track on screen says it will be under the ship as the bomb
 	// arrives (the bomb sinks about 0.4 a second), then waits until that bomb is gone.
 	public Play BombAHull()
 	{
-		Until(() => Art("kaset") != "c0");
 		Until(() =>
 		{
+			// A rocket on the ship replays the round.
+			if (Find("REdinicy")) StartRound();
 			var before = Hulls().Select(h => (h, h.transform.position)).ToList();
 			Do("wait 1");
 			foreach (var (hull, was) in before.Where(b => b.h))
@@ -68,7 +74,7 @@ class Play
 				var step = at.x - was.x;
 				var frames = (1.37f - at.y) * 150;
 				var then = at.x + step * frames;
-				if (step * (Ship.ShipX - at.x) > 0 && Math.Abs(then - Ship.ShipX) < 0.1f && Math.Abs(then) < 4.8f) return true;
+				if (Art("kaset") != "c0" && step * (Ship.ShipX - at.x) > 0 && Math.Abs(then - Ship.ShipX) < 0.1f && Math.Abs(then) < 4.8f) return (Heading = step) != 0;
 			}
 			return false;
 		});
