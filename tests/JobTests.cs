@@ -192,13 +192,15 @@ public class JobTests
 		var play = Game().StartRound();
 		var rings = new[] { "RadarP1", "Radar01", "Radar1" };
 		var peaks = new[] { 0.45f, 0.35f, 0.25f };
-		for (var i = 0; i < 3; i++)
+		play.Until(() => Alpha(rings[0]) >= peaks[0]);
+		for (var i = 1; i < 3; i++)
 		{
 			var ring = i;
+			play.Until(() => Alpha(rings[ring]) > 0);
+			Assert.True(Alpha(rings[ring - 1]) <= 0);
 			play.Until(() => Alpha(rings[ring]) >= peaks[ring]);
-			if (ring < 2) Assert.Equal(0, Alpha(rings[ring + 1]));
-			play.Until(() => Alpha(rings[ring]) <= 0.1f);
 		}
+		play.Until(() => Alpha(rings[2]) <= 0.1f);
 		play.Do("tap 0 -2.1\nwait 1\ntap 0 -0.42\nwait 2");
 		Assert.All(rings, name => Assert.Null(Find(name)));
 	}

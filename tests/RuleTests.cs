@@ -49,13 +49,13 @@ public class RuleTests
 	}
 
 	[Fact]
-	public void EveryKindOfBoatTurnsBackFromABorder()
+	public void EveryKindOfBoatTurnsBackFromBothBorders()
 	{
 		var play = Game().Round(7);
 		var hulls = Hulls().Select(h => h.transform).ToArray();
 		var last = hulls.Select(h => h.position.x).ToArray();
 		var step = new float[3];
-		var turned = new bool[3];
+		var turns = new int[3];
 		play.Until(() =>
 		{
 			play.Do("wait 1");
@@ -65,12 +65,12 @@ public class RuleTests
 				if (now * step[i] < 0)
 				{
 					Assert.InRange(Math.Abs(last[i]), 4.9f, 5.01f);
-					turned[i] = true;
+					turns[i]++;
 				}
 				(step[i], last[i]) = (now, hulls[i].position.x);
 			}
-			return turned.All(t => t);
-		}, 6000);
+			return turns.All(t => t >= 2);
+		}, 8000);
 	}
 
 	[Fact]
