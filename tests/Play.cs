@@ -12,12 +12,13 @@ class Play
 	public readonly StringWriter Output = new StringWriter();
 	readonly Host host;
 
-	public Play(int seed = 7) { host = new Host(Output, seed); }
+	// Seeded, so that runs repeat.
+	public Play() { host = new Host(Output, 7); }
 
 	public Play Do(string commands) { host.Do(commands); return this; }
 
 	// Title, main menu, and the game's first intro.
-	public static Play Game(int seed = 7) => new Play(seed).Do("tap -2.46 -1.88\ntap 2.36 -0.14");
+	public static Play Game() => new Play().Do("tap -2.46 -1.88\ntap 2.36 -0.14");
 
 	// Waits out the intro's fade and starts the round.
 	public Play StartRound() => Do("wait 25\nkey down\nwait 2");
@@ -59,7 +60,8 @@ class Play
 	public float Heading;
 
 	// Drops a bomb when a hull's track on screen says it will be under the ship as the bomb
-	// arrives (the bomb sinks about 0.4 a second), then waits until that bomb is gone.
+	// arrives (the bomb sinks from y 1.5 at about 0.4 a second, 150 frames a unit), then waits
+	// until that bomb is gone.
 	public Play BombAHull()
 	{
 		Until(() =>
