@@ -64,15 +64,18 @@ public class Host
 
 	static int Count(string word) => int.Parse(word, CultureInfo.InvariantCulture);
 
-	// Began on the first frame, Stationary between, Ended on the last.
+	// Began on the first frame, Stationary between, Ended on the last; lifted at (X2, Y2) when given.
 	void Touch(string[] word, int frames)
 	{
-		var at = Camera.main.WorldToScreenPoint(new Vector3(
-			float.Parse(word[1], CultureInfo.InvariantCulture), float.Parse(word[2], CultureInfo.InvariantCulture), 0));
+		var at = ScreenPoint(word, 1);
+		var lifted = word.Length > 5 ? ScreenPoint(word, 4) : at;
 		frames = Math.Max(frames, 2);
 		for (var i = 0; i < frames; i++)
-			Frame(null, new Touch { position = at, phase = i == 0 ? TouchPhase.Began : i == frames - 1 ? TouchPhase.Ended : TouchPhase.Stationary });
+			Frame(null, new Touch { position = i == frames - 1 ? lifted : at, phase = i == 0 ? TouchPhase.Began : i == frames - 1 ? TouchPhase.Ended : TouchPhase.Stationary });
 	}
+
+	static Vector3 ScreenPoint(string[] word, int x) => Camera.main.WorldToScreenPoint(new Vector3(
+		float.Parse(word[x], CultureInfo.InvariantCulture), float.Parse(word[x + 1], CultureInfo.InvariantCulture), 0));
 
 	void Frame(string key = null, Touch? touch = null)
 	{

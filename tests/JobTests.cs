@@ -9,7 +9,11 @@ public class JobTests
 	[Fact]
 	public void TitleButtonOpensTheMainMenu()
 	{
-		var play = new Play().Do("tap -2.46 -1.88");
+		// Lifted off the button, on open water, the press is cancelled and the button stays dim.
+		var play = new Play().Do("touch -2.46 -1.88 3 1 1");
+		Assert.Equal("00", Player.scene);
+		Assert.Equal(0.5f, Alpha("MainBot2"));
+		play.Do("tap -2.46 -1.88");
 		Assert.Equal("01", Player.scene);
 		Assert.Contains("scene 01", play.Output.ToString());
 	}
