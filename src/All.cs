@@ -455,8 +455,7 @@ public class All : MonoBehaviour {
 			ForBomb1.name ="ForBomb1";
 			
 			
-			// dno1 is never looked up by name in the clear-up below, so each spawn adds another
-			// instance.
+			// The clear-up below removes dno1 by name, so each round has one.
 			dno1 = Instantiate(dno, new Vector3(0, -2.35f, 3), transform.rotation) as GameObject;
 			dno1.name ="dno1";
 			
@@ -484,6 +483,9 @@ public class All : MonoBehaviour {
 			Destroy(Destroyer);
 			
 			Destroyer = GameObject.Find("ForBombCount1");
+			Destroy(Destroyer);
+			
+			Destroyer = GameObject.Find("dno1");
 			Destroy(Destroyer);
 			
 			

@@ -268,6 +268,7 @@ public class BombCountEkran : MonoBehaviour
 	{
 	Edinicy = Instantiate(c7, new Vector3 (EdinicyX, 2.16F, 0), transform.rotation);
 	Edinicy.name = "Edinicy";
+	Edinicy.transform.parent = gameObject.transform;
 	}
         if (MaxBomb - (MaxBomb / 10) * 10 == 8)
 	{

@@ -58,7 +58,7 @@ public class EnemyDose : MonoBehaviour {
 		
 			Enemypic = Instantiate(Enemypic, new Vector3(-4.03f, StartEnemyBeckY -0.25f, 1), transform.rotation);
 			Enemypic.name = "Enemypic" + NumOfThis;
-			// Widens the sprite's x scale so it faces right. The turn steps of 1.714 later change
+			// Widens the sprite's x scale so it faces right. The turn steps of 2.4 later change
 			// it back and forth between the two facings.
 			Enemypic.transform.localScale += new Vector3(2.4f, 0, 0);
 			PovorotFlag=2;
@@ -97,7 +97,7 @@ public class EnemyDose : MonoBehaviour {
 			
 			// Scale steps must match the amount added in Start, or the sprite drifts in width with
 			// each turn.
-			Enemypic.transform.localScale += new Vector3(1.714f, 0, 0);
+			Enemypic.transform.localScale += new Vector3(2.4f, 0, 0);
 			PovorotFlag=2;
 			
 			StartEnemyBeckY = Random.value + Random.value;
@@ -116,7 +116,7 @@ public class EnemyDose : MonoBehaviour {
 			pos.x=ball;
 			EnemyAir.transform.position=pos;
 		
-			Enemypic.transform.localScale += new Vector3(-1.714f, 0, 0);
+			Enemypic.transform.localScale += new Vector3(-2.4f, 0, 0);
 			PovorotFlag=1;
 			
 			float cos=RigtBorderFlag;

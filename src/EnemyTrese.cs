@@ -55,8 +55,7 @@ public class EnemyTrese : MonoBehaviour {
 		
 			Enemypic = Instantiate(Enemypic, new Vector3(-4.03f, StartEnemyBeckY -0.25f, 1), transform.rotation);
 			Enemypic.name = "Enemypic" + NumOfThis;
-			// The x scale grows by 2 to face right. The turn steps of ±1.25 here differ from the 2
-			// used in Start, so the width changes after the first turn.
+			// The x scale grows by 2 to face right; the turns step by the same 2.
 			Enemypic.transform.localScale += new Vector3(2, 0, 0);
 			PovorotFlag=2;
 			Enemypic.transform.parent = EnemyBeck.transform;
@@ -89,7 +88,7 @@ public class EnemyTrese : MonoBehaviour {
 			pos1.x=har;
 			EnemyBeck.transform.position=pos1;
 			
-			Enemypic.transform.localScale += new Vector3(1.25f, 0, 0);
+			Enemypic.transform.localScale += new Vector3(2, 0, 0);
 			PovorotFlag=2;
 			
 			StartEnemyBeckY = Random.value + Random.value;
@@ -108,7 +107,7 @@ public class EnemyTrese : MonoBehaviour {
 			pos.x=ball;
 			EnemyAir.transform.position=pos;
 		
-			Enemypic.transform.localScale += new Vector3(-1.25f, 0, 0);
+			Enemypic.transform.localScale += new Vector3(-2, 0, 0);
 			PovorotFlag=1;
 			
 			float cos=RigtBorderFlag;

@@ -43,8 +43,8 @@ public class RoketFire : MonoBehaviour {
 		
 		if (FlagRoketIsLive==1)
 		{ 
-			// The slot search runs once; RocetNumberPoiskFlag is never cleared, so later rockets
-			// reuse the same slot number.
+			// Each rocket takes the first name slot that no live rocket holds.
+			RocetNumberPoiskFlag=0;
 			if(RocetNumberPoiskFlag==0){FindRocet=GameObject.Find("RoketBec10");if (FindRocet==null){NumRocet=0;RocetNumberPoiskFlag=1;}} 
 			if(RocetNumberPoiskFlag==0){FindRocet=GameObject.Find("RoketBec11");if (FindRocet==null){NumRocet=1;RocetNumberPoiskFlag=1;}}
 			if(RocetNumberPoiskFlag==0){FindRocet=GameObject.Find("RoketBec12");if (FindRocet==null){NumRocet=2;RocetNumberPoiskFlag=1;}}

@@ -105,8 +105,13 @@ public class JobTests
 		Assert.NotEqual(depth, hull.position.y);
 		Assert.InRange(hull.position.y, -2f, 0f);
 
-		Game().Round(4);
+		play = Game().Round(4);
 		Assert.Equal("EnemyUno EnemyDose", Boats());
+		// A turn flips the EnemyDose's picture by the 2.4 that its Start adds on a left start.
+		var picture = Find("Enemypic2").transform;
+		var before = picture.localScale.x;
+		play.Until(() => picture.localScale.x != before);
+		Assert.Equal(2.4f, System.Math.Abs(picture.localScale.x - before), 3);
 	}
 
 	[Fact]
@@ -165,6 +170,14 @@ public class JobTests
 		}
 		Assert.NotNull(Find("Dead1"));
 		Assert.NotNull(Find("MenuBeck"));
+
+		// Three boats fire in turn, and no two live rockets share a name.
+		play = Game().Round(3);
+		for (var frame = 0; frame < 1200; frame++, play.Do("wait 1"))
+		{
+			var names = Player.Objects.Select(o => o.name).Where(name => name.StartsWith("RoketBec")).ToList();
+			Assert.Equal(names.Count, names.Distinct().Count());
+		}
 	}
 
 	[Fact]
