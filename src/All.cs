@@ -93,7 +93,7 @@ public class All : MonoBehaviour {
 		
 		
 		
-		ShipEmpty1 = Instantiate(ShipEmpty, new Vector3(0, 0, 1), transform.rotation) as GameObject;
+		ShipEmpty1 = Instantiate(ShipEmpty, new Vector3(0, 0, 1), transform.rotation);
 		ShipEmpty1.name ="ShipEmpty1";
 		
 	}
@@ -103,19 +103,19 @@ public class All : MonoBehaviour {
 		// every range below, so the round table and the round intro stop acting.
 		if(ShipLife==0 && Dead1 == null){
 			RoundFlag=12;
-			Dead1 = Instantiate(Dead, new Vector3(0, 0, 1), transform.rotation) as GameObject;
+			Dead1 = Instantiate(Dead, new Vector3(0, 0, 1), transform.rotation);
 			Dead1.name ="Dead1";
 			
-			MenuBeck12 = Instantiate(MenuBeck11, new Vector3(0f, -2.1f, 3), transform.rotation) as GameObject;
+			MenuBeck12 = Instantiate(MenuBeck11, new Vector3(0f, -2.1f, 3), transform.rotation);
 			MenuBeck12.name ="MenuBeck";
 		}
 		
 		// RoundFlag reaches 11 only after round 10 is cleared with no hit, which is the win state.
 		if(RoundFlag==11 && Win1 == null){
-			Win1 = Instantiate(Win, new Vector3(0, 0, 1), transform.rotation) as GameObject;
+			Win1 = Instantiate(Win, new Vector3(0, 0, 1), transform.rotation);
 			Win1.name ="Win1";
 			
-			MenuBeck12 = Instantiate(MenuBeck11, new Vector3(0f, -2.1f, 3), transform.rotation) as GameObject;
+			MenuBeck12 = Instantiate(MenuBeck11, new Vector3(0f, -2.1f, 3), transform.rotation);
 			MenuBeck12.name ="MenuBeck";
 		}
 		
@@ -129,7 +129,7 @@ public class All : MonoBehaviour {
 			Destroyer = GameObject.Find("LifeWisualCount");
 			Destroy(Destroyer);
 			
-			LifeWisualCount = Instantiate(Life2, new Vector3(-1.56f, 2.18f, 1), transform.rotation) as GameObject;
+			LifeWisualCount = Instantiate(Life2, new Vector3(-1.56f, 2.18f, 1), transform.rotation);
 			LifeWisualCount.name ="LifeWisualCount";
 		}
 		
@@ -137,7 +137,7 @@ public class All : MonoBehaviour {
 			Destroyer = GameObject.Find("LifeWisualCount");
 			Destroy(Destroyer);
 			
-			LifeWisualCount = Instantiate(Life1, new Vector3(-1.56f, 2.18f, 1), transform.rotation) as GameObject;
+			LifeWisualCount = Instantiate(Life1, new Vector3(-1.56f, 2.18f, 1), transform.rotation);
 			LifeWisualCount.name ="LifeWisualCount";
 		}
 		
@@ -147,7 +147,7 @@ public class All : MonoBehaviour {
 			Destroyer = GameObject.Find("LifeWisualCount");
 			Destroy(Destroyer);
 			
-			LifeWisualCount = Instantiate(Life3, new Vector3(-1.56f, 2.18f, 1), transform.rotation) as GameObject;
+			LifeWisualCount = Instantiate(Life3, new Vector3(-1.56f, 2.18f, 1), transform.rotation);
 			LifeWisualCount.name ="LifeWisualCount";
 		}
 		
@@ -155,7 +155,7 @@ public class All : MonoBehaviour {
 			Destroyer = GameObject.Find("LifeWisualCount");
 			Destroy(Destroyer);
 			
-			LifeWisualCount = Instantiate(Life0, new Vector3(-1.56f, 2.18f, 1), transform.rotation) as GameObject;
+			LifeWisualCount = Instantiate(Life0, new Vector3(-1.56f, 2.18f, 1), transform.rotation);
 			LifeWisualCount.name ="LifeWisualCount";
 		}
 		
@@ -200,7 +200,7 @@ public class All : MonoBehaviour {
 		// once, then fades them in over later frames.
 		if(RoundStartFlag == 1 && RoundFlag<11){
 			if(RoundNumbVisionDop == null){
-				RoundNumbVisionDop = Instantiate(RoundNumbVision, transform.position, transform.rotation) as GameObject;
+				RoundNumbVisionDop = Instantiate(RoundNumbVision, transform.position, transform.rotation);
 				RoundNumbVisionDop.name = "RoundNumbVisionDop";
 				
 				// Starts the label fully transparent, so the fade below begins from alpha 0.
@@ -216,7 +216,7 @@ public class All : MonoBehaviour {
 				// Tens digit by integer division. For round 7, 7/10 = 0 gives r0; for round 10,
 				// 10/10 = 1 gives r1. Each digit is created with alpha 0.
 				if(RoundFlag/10==0){
-					RDesyatky = Instantiate(r0, new Vector3(RDesyatkyX, 0, 0), transform.rotation) as GameObject;
+					RDesyatky = Instantiate(r0, new Vector3(RDesyatkyX, 0, 0), transform.rotation);
 					int Proz=0;
 					Color c_Four = RDesyatky.renderer.material.color;
 					c_Four.a = Proz;
@@ -224,7 +224,7 @@ public class All : MonoBehaviour {
 					RDesyatky.name = "RDesyatky";
 				}
 				if(RoundFlag/10==1){
-					RDesyatky = Instantiate(r1, new Vector3(RDesyatkyX, 0, 0), transform.rotation) as GameObject;
+					RDesyatky = Instantiate(r1, new Vector3(RDesyatkyX, 0, 0), transform.rotation);
 					RDesyatky.name = "RDesyatky";
 					int Proz=0;
 					Color c_Four = RDesyatky.renderer.material.color;
@@ -232,7 +232,7 @@ public class All : MonoBehaviour {
 					RDesyatky.renderer.material.color = c_Four;
 				}
 				if(RoundFlag/10==2){
-					RDesyatky = Instantiate(r2, new Vector3(RDesyatkyX, 0, 0), transform.rotation) as GameObject;
+					RDesyatky = Instantiate(r2, new Vector3(RDesyatkyX, 0, 0), transform.rotation);
 					RDesyatky.name = "RDesyatky";
 					int Proz=0;
 					Color c_Four = RDesyatky.renderer.material.color;
@@ -240,7 +240,7 @@ public class All : MonoBehaviour {
 					RDesyatky.renderer.material.color = c_Four;
 				}
 				if(RoundFlag/10==3){
-					RDesyatky = Instantiate(r3, new Vector3(RDesyatkyX, 0, 0), transform.rotation) as GameObject;
+					RDesyatky = Instantiate(r3, new Vector3(RDesyatkyX, 0, 0), transform.rotation);
 					RDesyatky.name = "RDesyatky";
 					int Proz=0;
 					Color c_Four = RDesyatky.renderer.material.color;
@@ -248,7 +248,7 @@ public class All : MonoBehaviour {
 					RDesyatky.renderer.material.color = c_Four;
 				}
 				if(RoundFlag/10==4){
-					RDesyatky = Instantiate(r4, new Vector3(RDesyatkyX, 0, 0), transform.rotation) as GameObject;
+					RDesyatky = Instantiate(r4, new Vector3(RDesyatkyX, 0, 0), transform.rotation);
 					RDesyatky.name = "RDesyatky";
 					int Proz=0;
 					Color c_Four = RDesyatky.renderer.material.color;
@@ -256,7 +256,7 @@ public class All : MonoBehaviour {
 					RDesyatky.renderer.material.color = c_Four;
 				}
 				if(RoundFlag/10==5){
-					RDesyatky = Instantiate(r5, new Vector3(RDesyatkyX, 0, 0), transform.rotation) as GameObject;
+					RDesyatky = Instantiate(r5, new Vector3(RDesyatkyX, 0, 0), transform.rotation);
 					RDesyatky.name = "RDesyatky";
 					int Proz=0;
 					Color c_Four = RDesyatky.renderer.material.color;
@@ -264,7 +264,7 @@ public class All : MonoBehaviour {
 					RDesyatky.renderer.material.color = c_Four;
 				}
 				if(RoundFlag/10==6){
-					RDesyatky = Instantiate(r6, new Vector3(RDesyatkyX, 0, 0), transform.rotation) as GameObject;
+					RDesyatky = Instantiate(r6, new Vector3(RDesyatkyX, 0, 0), transform.rotation);
 					RDesyatky.name = "RDesyatky";
 					int Proz=0;
 					Color c_Four = RDesyatky.renderer.material.color;
@@ -272,7 +272,7 @@ public class All : MonoBehaviour {
 					RDesyatky.renderer.material.color = c_Four;
 				}
 				if(RoundFlag/10==7){
-					RDesyatky = Instantiate(r7, new Vector3(RDesyatkyX, 0, 0), transform.rotation) as GameObject;
+					RDesyatky = Instantiate(r7, new Vector3(RDesyatkyX, 0, 0), transform.rotation);
 					RDesyatky.name = "RDesyatky";
 					int Proz=0;
 					Color c_Four = RDesyatky.renderer.material.color;
@@ -280,7 +280,7 @@ public class All : MonoBehaviour {
 					RDesyatky.renderer.material.color = c_Four;
 				}
 				if(RoundFlag/10==8){
-					RDesyatky = Instantiate(r8, new Vector3(RDesyatkyX, 0, 0), transform.rotation) as GameObject;
+					RDesyatky = Instantiate(r8, new Vector3(RDesyatkyX, 0, 0), transform.rotation);
 					RDesyatky.name = "RDesyatky";
 					int Proz=0;
 					Color c_Four = RDesyatky.renderer.material.color;
@@ -288,7 +288,7 @@ public class All : MonoBehaviour {
 					RDesyatky.renderer.material.color = c_Four;
 				}
 				if(RoundFlag/10==9){
-					RDesyatky = Instantiate(r9, new Vector3(RDesyatkyX, 0, 0), transform.rotation) as GameObject;
+					RDesyatky = Instantiate(r9, new Vector3(RDesyatkyX, 0, 0), transform.rotation);
 					RDesyatky.name = "RDesyatky";
 					int Proz=0;
 					Color c_Four = RDesyatky.renderer.material.color;
@@ -298,7 +298,7 @@ public class All : MonoBehaviour {
 				// Units digit as RoundFlag minus tens times 10. For round 10, 10 - 1*10 = 0
 				// selects r0; for round 7, 7 - 0 = 7 selects r7.
 				if(RoundFlag-RoundFlag/10*10==1){
-					REdinicy = Instantiate(r1, new Vector3(REdinicyX, 0, 0), transform.rotation) as GameObject;
+					REdinicy = Instantiate(r1, new Vector3(REdinicyX, 0, 0), transform.rotation);
 					REdinicy.name = "REdinicy";
 					int Proz=0;
 					Color c_Four = REdinicy.renderer.material.color;
@@ -306,7 +306,7 @@ public class All : MonoBehaviour {
 					REdinicy.renderer.material.color = c_Four;
 				}
 				if(RoundFlag-RoundFlag/10*10==2){
-					REdinicy = Instantiate(r2, new Vector3(REdinicyX, 0, 0), transform.rotation) as GameObject;
+					REdinicy = Instantiate(r2, new Vector3(REdinicyX, 0, 0), transform.rotation);
 					REdinicy.name = "REdinicy";
 					int Proz=0;
 					Color c_Four = REdinicy.renderer.material.color;
@@ -314,7 +314,7 @@ public class All : MonoBehaviour {
 					REdinicy.renderer.material.color = c_Four;
 				}
 				if(RoundFlag-RoundFlag/10*10==3){
-					REdinicy = Instantiate(r3, new Vector3(REdinicyX, 0, 0), transform.rotation) as GameObject;
+					REdinicy = Instantiate(r3, new Vector3(REdinicyX, 0, 0), transform.rotation);
 					REdinicy.name = "REdinicy";
 					int Proz=0;
 					Color c_Four = REdinicy.renderer.material.color;
@@ -322,7 +322,7 @@ public class All : MonoBehaviour {
 					REdinicy.renderer.material.color = c_Four;
 				}
 				if(RoundFlag-RoundFlag/10*10==4){
-					REdinicy = Instantiate(r4, new Vector3(REdinicyX, 0, 0), transform.rotation) as GameObject;
+					REdinicy = Instantiate(r4, new Vector3(REdinicyX, 0, 0), transform.rotation);
 					REdinicy.name = "REdinicy";
 					int Proz=0;
 					Color c_Four = REdinicy.renderer.material.color;
@@ -330,7 +330,7 @@ public class All : MonoBehaviour {
 					REdinicy.renderer.material.color = c_Four;
 				}
 				if(RoundFlag-RoundFlag/10*10==5){
-					REdinicy = Instantiate(r5, new Vector3(REdinicyX, 0, 0), transform.rotation) as GameObject;
+					REdinicy = Instantiate(r5, new Vector3(REdinicyX, 0, 0), transform.rotation);
 					REdinicy.name = "REdinicy";
 					int Proz=0;
 					Color c_Four = REdinicy.renderer.material.color;
@@ -338,7 +338,7 @@ public class All : MonoBehaviour {
 					REdinicy.renderer.material.color = c_Four;
 				}
 				if(RoundFlag-RoundFlag/10*10==6){
-					REdinicy = Instantiate(r6, new Vector3(REdinicyX, 0, 0), transform.rotation) as GameObject;
+					REdinicy = Instantiate(r6, new Vector3(REdinicyX, 0, 0), transform.rotation);
 					REdinicy.name = "REdinicy";
 					int Proz=0;
 					Color c_Four = REdinicy.renderer.material.color;
@@ -346,7 +346,7 @@ public class All : MonoBehaviour {
 					REdinicy.renderer.material.color = c_Four;
 				}
 				if(RoundFlag-RoundFlag/10*10==7){
-					REdinicy = Instantiate(r7, new Vector3(REdinicyX, 0, 0), transform.rotation) as GameObject;
+					REdinicy = Instantiate(r7, new Vector3(REdinicyX, 0, 0), transform.rotation);
 					REdinicy.name = "REdinicy";
 					int Proz=0;
 					Color c_Four = REdinicy.renderer.material.color;
@@ -354,7 +354,7 @@ public class All : MonoBehaviour {
 					REdinicy.renderer.material.color = c_Four;
 				}
 				if(RoundFlag-RoundFlag/10*10==8){
-					REdinicy = Instantiate(r8, new Vector3(REdinicyX, 0, 0), transform.rotation) as GameObject;
+					REdinicy = Instantiate(r8, new Vector3(REdinicyX, 0, 0), transform.rotation);
 					REdinicy.name = "REdinicy";
 					int Proz=0;
 					Color c_Four = REdinicy.renderer.material.color;
@@ -362,7 +362,7 @@ public class All : MonoBehaviour {
 					REdinicy.renderer.material.color = c_Four;
 				}
 				if(RoundFlag-RoundFlag/10*10==9){
-					REdinicy = Instantiate(r9, new Vector3(REdinicyX, 0, 0), transform.rotation) as GameObject;
+					REdinicy = Instantiate(r9, new Vector3(REdinicyX, 0, 0), transform.rotation);
 					REdinicy.name = "REdinicy";
 					int Proz=0;
 					Color c_Four = REdinicy.renderer.material.color;
@@ -370,7 +370,7 @@ public class All : MonoBehaviour {
 					REdinicy.renderer.material.color = c_Four;
 				}
 				if(RoundFlag-RoundFlag/10*10==0){
-					REdinicy = Instantiate(r0, new Vector3(REdinicyX, 0, 0), transform.rotation) as GameObject;
+					REdinicy = Instantiate(r0, new Vector3(REdinicyX, 0, 0), transform.rotation);
 					REdinicy.name = "REdinicy";
 					int Proz=0;
 					Color c_Four = REdinicy.renderer.material.color;
@@ -442,29 +442,29 @@ public class All : MonoBehaviour {
 		// Spawns the round objects. The ship is recreated only if the last round ended in a hit,
 		// and clearing ShipDamageFlag here also stops the life-icon updates above.
 		if(RoundStartFlag == 0 && Edinozdy==0){
-			Bottom1 = Instantiate(Bottom, new Vector3(0, 0, 1), transform.rotation) as GameObject;
+			Bottom1 = Instantiate(Bottom, new Vector3(0, 0, 1), transform.rotation);
 			Bottom1.name ="Bottom1";
 			
 			if(ShipDamageFlag==1){
-			ShipEmpty1 = Instantiate(ShipEmpty, new Vector3(0, 0, 1), transform.rotation) as GameObject;
+			ShipEmpty1 = Instantiate(ShipEmpty, new Vector3(0, 0, 1), transform.rotation);
 			ShipEmpty1.name ="ShipEmpty1";
 			ShipDamageFlag=0;
 			}
 			
-			ForBomb1 = Instantiate(ForBomb, new Vector3(0, 0, 1), transform.rotation) as GameObject;
+			ForBomb1 = Instantiate(ForBomb, new Vector3(0, 0, 1), transform.rotation);
 			ForBomb1.name ="ForBomb1";
 			
 			
 			// The clear-up below removes dno1 by name, so each round has one.
-			dno1 = Instantiate(dno, new Vector3(0, -2.35f, 3), transform.rotation) as GameObject;
+			dno1 = Instantiate(dno, new Vector3(0, -2.35f, 3), transform.rotation);
 			dno1.name ="dno1";
 			
 			
 			
-			ForEnemy1 = Instantiate(ForEnemy, transform.position, transform.rotation) as GameObject;
+			ForEnemy1 = Instantiate(ForEnemy, transform.position, transform.rotation);
 			ForEnemy1.name = "ForEnemy1";
 			
-			ForBombCount1 = Instantiate(ForBombCount, transform.position, transform.rotation) as GameObject;
+			ForBombCount1 = Instantiate(ForBombCount, transform.position, transform.rotation);
 			ForBombCount1.name = "ForBombCount1";
 			
 			Edinozdy=1;

@@ -24,7 +24,7 @@ public class EnemyUno : MonoBehaviour
     {
         // Random.value is in [0,1], so rounding gives 0 or 1 and picks the starting side; a value
         // of exactly 0.5 rounds to 0 under Mathf.RoundToInt's even rounding.
-        StartEnemyBeckX = ((int)(Mathf.RoundToInt(UnityEngine.Random.value)));
+        StartEnemyBeckX = Mathf.RoundToInt(UnityEngine.Random.value);
         // Sum of two values lies in [0,2]; negated it gives a height between -2 and 0, weighted
         // toward -1.
         StartEnemyBeckY = UnityEngine.Random.value + UnityEngine.Random.value;
@@ -37,15 +37,15 @@ public class EnemyUno : MonoBehaviour
         {
             // Instantiate replaces the prefab reference with the live clone; Start must run only
             // once or it would clone the clone.
-            EnemyBeck = ((GameObject)(UnityEngine.Object.Instantiate(EnemyBeck, new Vector3(4, StartEnemyBeckY, 3), this.transform.rotation)));
+            EnemyBeck = UnityEngine.Object.Instantiate(EnemyBeck, new Vector3(4, StartEnemyBeckY, 3), this.transform.rotation);
             EnemyBeck.name = "EnemyBeck" + NumOfThis;
             EnemyBeck.transform.parent = this.gameObject.transform;
-            EnemyAir = ((GameObject)(UnityEngine.Object.Instantiate(EnemyAir, new Vector3(4.5f, StartEnemyBeckY, 1), this.transform.rotation)));
+            EnemyAir = UnityEngine.Object.Instantiate(EnemyAir, new Vector3(4.5f, StartEnemyBeckY, 1), this.transform.rotation);
             EnemyAir.name = "EnemyAir" + NumOfThis;
             EnemyAir.transform.Rotate(-90, 0, 0, Space.World);
             EnemyAir.transform.parent = EnemyBeck.transform;
             // Picture sits 0.25 below the body height, e.g. body at -1.3 puts it at -1.55.
-            Enemypic = ((GameObject)(UnityEngine.Object.Instantiate(Enemypic, new Vector3(4.03f, (StartEnemyBeckY - 0.25f), 1), this.transform.rotation)));
+            Enemypic = UnityEngine.Object.Instantiate(Enemypic, new Vector3(4.03f, (StartEnemyBeckY - 0.25f), 1), this.transform.rotation);
             Enemypic.name = "Enemypic" + NumOfThis;
             // Spawned on the right, so speed is negated to move left; PovorotFlag 1 marks this
             // facing.
@@ -55,14 +55,14 @@ public class EnemyUno : MonoBehaviour
         }
         if ((StartEnemyBeckX == 0))
         {
-            EnemyBeck = ((GameObject)(UnityEngine.Object.Instantiate(EnemyBeck, new Vector3(-4, StartEnemyBeckY, 3), this.transform.rotation)));
+            EnemyBeck = UnityEngine.Object.Instantiate(EnemyBeck, new Vector3(-4, StartEnemyBeckY, 3), this.transform.rotation);
             EnemyBeck.name = "EnemyBeck" + NumOfThis;
             EnemyBeck.transform.parent = this.gameObject.transform;
-            EnemyAir = ((GameObject)(UnityEngine.Object.Instantiate(EnemyAir, new Vector3(-4.5f, StartEnemyBeckY, 1), this.transform.rotation)));
+            EnemyAir = UnityEngine.Object.Instantiate(EnemyAir, new Vector3(-4.5f, StartEnemyBeckY, 1), this.transform.rotation);
             EnemyAir.name = "EnemyAir" + NumOfThis;
             EnemyAir.transform.Rotate(-90, 0, 0, Space.World);
             EnemyAir.transform.parent = EnemyBeck.transform;
-            Enemypic = ((GameObject)(UnityEngine.Object.Instantiate(Enemypic, new Vector3(-4.03f, (StartEnemyBeckY - 0.25f), 1), this.transform.rotation)));
+            Enemypic = UnityEngine.Object.Instantiate(Enemypic, new Vector3(-4.03f, (StartEnemyBeckY - 0.25f), 1), this.transform.rotation);
             Enemypic.name = "Enemypic" + NumOfThis;
             // Adds -2 to the x scale to mirror the picture for the left start; with a base x scale
             // of 1 this gives -1, and the border flips add back or subtract the same 2.

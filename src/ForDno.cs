@@ -20,13 +20,13 @@ public class ForDno : MonoBehaviour
             // object's depth.
             ForDnoX = coll.transform.position.x;
             ForDnoY = coll.transform.position.y;
-            BeckLigtEhplosion = ((GameObject)(UnityEngine.Object.Instantiate(Bomb_Light, new Vector3(ForDnoX, ForDnoY, 0), this.transform.rotation)));
+            BeckLigtEhplosion = UnityEngine.Object.Instantiate(Bomb_Light, new Vector3(ForDnoX, ForDnoY, 0), this.transform.rotation);
             BeckLigtEhplosion.name = "BeckLigtEhplosion";
             // Scale is added, not set, so the final size depends on the prefab's own scale plus
             // 1.5 on x and y.
             BeckLigtEhplosion.transform.localScale = (BeckLigtEhplosion.transform.localScale + new Vector3(1.5f, 1.5f, 0));
             UnityEngine.Object.Destroy(BeckLigtEhplosion, 0.15f);
-            BigBeckLigtExplosion = ((GameObject)(UnityEngine.Object.Instantiate(Bomb_Light02, new Vector3(ForDnoX, ForDnoY, 0), this.transform.rotation)));
+            BigBeckLigtExplosion = UnityEngine.Object.Instantiate(Bomb_Light02, new Vector3(ForDnoX, ForDnoY, 0), this.transform.rotation);
             BigBeckLigtExplosion.name = "BigBeckLigtExplosion";
             BigBeckLigtExplosion.transform.localScale = (BigBeckLigtExplosion.transform.localScale + new Vector3(1, 1, 0));
             // Keeps the material color but sets alpha to 0.8 so the larger flash is partly

@@ -57,7 +57,7 @@ public class ForEnemy : MonoBehaviour
             
             // All enemies spawn at the origin; EnemyUno's Start then places its own parts at x -4
             // or 4.
-            EnemyUno1 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation)));
+            EnemyUno1 = UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation);
             EnemyUno1.name = "EnemyUno" + KolEnemy;
         }
         // From round 2 on, a count outside the listed values spawns nothing, so KolEnemy never
@@ -69,12 +69,12 @@ public class ForEnemy : MonoBehaviour
             // Start, so at most one branch matches per frame.
             if ((KolEnemy == 1))
             {
-                EnemyUno1 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno1 = UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno1.name = "EnemyUno" + KolEnemy;
             }
             if ((KolEnemy == 2))
             {
-                EnemyUno2 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno2 = UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno2.name = "EnemyUno" + KolEnemy;
             }
         }
@@ -83,17 +83,17 @@ public class ForEnemy : MonoBehaviour
         {
             if ((KolEnemy == 1))
             {
-                EnemyUno1 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno1 = UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno1.name = "EnemyUno" + KolEnemy;
             }
             if ((KolEnemy == 2))
             {
-                EnemyUno2 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno2 = UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno2.name = "EnemyUno" + KolEnemy;
             }
             if ((KolEnemy == 3))
             {
-                EnemyUno3 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno3 = UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno3.name = "EnemyUno" + KolEnemy;
             }
         }
@@ -102,14 +102,14 @@ public class ForEnemy : MonoBehaviour
         {
             if ((KolEnemy == 1))
             {
-                EnemyUno1 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno1 = UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno1.name = "EnemyUno" + KolEnemy;
             }
             if ((KolEnemy == 2))
             {
                 // Later rounds mix in EnemyDose and EnemyTrese prefabs; the object is still named
                 // "EnemyUno" plus the count.
-                EnemyUno2 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyDose, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno2 = UnityEngine.Object.Instantiate(this.EnemyDose, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno2.name = "EnemyUno" + KolEnemy;
             }
         }
@@ -118,17 +118,17 @@ public class ForEnemy : MonoBehaviour
         {
             if ((KolEnemy == 1))
             {
-                EnemyUno1 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno1 = UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno1.name = "EnemyUno" + KolEnemy;
             }
             if ((KolEnemy == 2))
             {
-                EnemyUno2 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyDose, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno2 = UnityEngine.Object.Instantiate(this.EnemyDose, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno2.name = "EnemyUno" + KolEnemy;
             }
             if ((KolEnemy == 3))
             {
-                EnemyUno3 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno3 = UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno3.name = "EnemyUno" + KolEnemy;
             }
         }
@@ -137,17 +137,17 @@ public class ForEnemy : MonoBehaviour
         {
             if ((KolEnemy == 1))
             {
-                EnemyUno1 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno1 = UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno1.name = "EnemyUno" + KolEnemy;
             }
             if ((KolEnemy == 2))
             {
-                EnemyUno2 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyDose, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno2 = UnityEngine.Object.Instantiate(this.EnemyDose, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno2.name = "EnemyUno" + KolEnemy;
             }
             if ((KolEnemy == 3))
             {
-                EnemyUno3 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyDose, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno3 = UnityEngine.Object.Instantiate(this.EnemyDose, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno3.name = "EnemyUno" + KolEnemy;
             }
         }
@@ -156,17 +156,17 @@ public class ForEnemy : MonoBehaviour
         {
             if ((KolEnemy == 1))
             {
-                EnemyUno1 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno1 = UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno1.name = "EnemyUno" + KolEnemy;
             }
             if ((KolEnemy == 2))
             {
-                EnemyUno2 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyDose, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno2 = UnityEngine.Object.Instantiate(this.EnemyDose, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno2.name = "EnemyUno" + KolEnemy;
             }
             if ((KolEnemy == 3))
             {
-                EnemyUno3 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyTrese, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno3 = UnityEngine.Object.Instantiate(this.EnemyTrese, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno3.name = "EnemyUno" + KolEnemy;
             }
         }
@@ -175,17 +175,17 @@ public class ForEnemy : MonoBehaviour
         {
             if ((KolEnemy == 1))
             {
-                EnemyUno1 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno1 = UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno1.name = "EnemyUno" + KolEnemy;
             }
             if ((KolEnemy == 2))
             {
-                EnemyUno2 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyDose, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno2 = UnityEngine.Object.Instantiate(this.EnemyDose, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno2.name = "EnemyUno" + KolEnemy;
             }
             if ((KolEnemy == 3))
             {
-                EnemyUno3 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyTrese, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno3 = UnityEngine.Object.Instantiate(this.EnemyTrese, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno3.name = "EnemyUno" + KolEnemy;
             }
         }
@@ -194,17 +194,17 @@ public class ForEnemy : MonoBehaviour
         {
             if ((KolEnemy == 1))
             {
-                EnemyUno1 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno1 = UnityEngine.Object.Instantiate(this.EnemyUno, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno1.name = "EnemyUno" + KolEnemy;
             }
             if ((KolEnemy == 2))
             {
-                EnemyUno2 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyTrese, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno2 = UnityEngine.Object.Instantiate(this.EnemyTrese, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno2.name = "EnemyUno" + KolEnemy;
             }
             if ((KolEnemy == 3))
             {
-                EnemyUno3 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyTrese, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno3 = UnityEngine.Object.Instantiate(this.EnemyTrese, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno3.name = "EnemyUno" + KolEnemy;
             }
         }
@@ -214,17 +214,17 @@ public class ForEnemy : MonoBehaviour
         {
             if ((KolEnemy == 1))
             {
-                EnemyUno1 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyTrese, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno1 = UnityEngine.Object.Instantiate(this.EnemyTrese, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno1.name = "EnemyUno" + KolEnemy;
             }
             if ((KolEnemy == 2))
             {
-                EnemyUno2 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyTrese, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno2 = UnityEngine.Object.Instantiate(this.EnemyTrese, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno2.name = "EnemyUno" + KolEnemy;
             }
             if ((KolEnemy == 3))
             {
-                EnemyUno3 = ((GameObject)(UnityEngine.Object.Instantiate(this.EnemyTrese, new Vector3(0, 0, 0), this.transform.rotation)));
+                EnemyUno3 = UnityEngine.Object.Instantiate(this.EnemyTrese, new Vector3(0, 0, 0), this.transform.rotation);
                 EnemyUno3.name = "EnemyUno" + KolEnemy;
             }
         }

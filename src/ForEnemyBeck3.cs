@@ -36,14 +36,14 @@ public class ForEnemyBeck3 : MonoBehaviour {
 			
 			// Effect positions use the bomb's x and y with z forced to 0, so the flash does not
 			// take the bomb's depth.
-			BeckLigtEhplosion = (GameObject)Instantiate(Bomb_Light, new Vector3(X,Y, 0), transform.rotation);
+			BeckLigtEhplosion = Instantiate(Bomb_Light, new Vector3(X,Y, 0), transform.rotation);
 			BeckLigtEhplosion.name = "BeckLigtEhplosion";
 			// Adds to the prefab's own scale rather than replacing it, so a 1x1 prefab ends up
 			// 2.5x2.5.
 			BeckLigtEhplosion.transform.localScale = BeckLigtEhplosion.transform.localScale +  new Vector3(1.5f, 1.5f, 0);
 			Destroy (BeckLigtEhplosion, 0.15f);
 			
-			BigBeckLigtExplosion = (GameObject)Instantiate(Bomb_Light02, new Vector3 (X, Y, 0), transform.rotation);
+			BigBeckLigtExplosion = Instantiate(Bomb_Light02, new Vector3 (X, Y, 0), transform.rotation);
 			BigBeckLigtExplosion.name = "BigBeckLigtExplosion";
 			BigBeckLigtExplosion.transform.localScale = BigBeckLigtExplosion.transform.localScale +  new Vector3(1.5f, 1.5f, 0);
 			
@@ -55,7 +55,7 @@ public class ForEnemyBeck3 : MonoBehaviour {
 			BigBeckLigtExplosion.renderer.material.color = color_light;
 			Destroy (BigBeckLigtExplosion, 0.3f);	
 			
-			OilEcran = (GameObject)Instantiate(Oil, new Vector3 (X, Y, 0), transform.rotation);
+			OilEcran = Instantiate(Oil, new Vector3 (X, Y, 0), transform.rotation);
 			OilEcran.name = "OilEcran";
 			// The slick is parented to this object, so it moves with the ship and is removed when
 			// the ship is removed.
@@ -83,19 +83,19 @@ public class ForEnemyBeck3 : MonoBehaviour {
 				float y;  y =  gameObject.transform.position.y;
 				
 				
-				BeckLigtEhplosion2 = (GameObject)Instantiate(Bomb_Light, new Vector3 (X, Y, 0), transform.rotation);
+				BeckLigtEhplosion2 = Instantiate(Bomb_Light, new Vector3 (X, Y, 0), transform.rotation);
 				BeckLigtEhplosion2.name = "BeckLigtEhplosion2";
 				BeckLigtEhplosion2.transform.localScale = BeckLigtEhplosion2.transform.localScale +  new Vector3(1.5f, 1.5f, 0);
 				
 				
 				Destroy (BeckLigtEhplosion2, 0.5f);
 				
-				BeckLigtEhplosion3 = (GameObject)Instantiate(Bomb_Light, new Vector3 (X-0.2f, Y - 0.2f, 0), transform.rotation);
+				BeckLigtEhplosion3 = Instantiate(Bomb_Light, new Vector3 (X-0.2f, Y - 0.2f, 0), transform.rotation);
 				BeckLigtEhplosion3.name = "BeckLigtEhplosion3";
 				BeckLigtEhplosion3.transform.localScale = BeckLigtEhplosion3.transform.localScale +  new Vector3(1, 1, 0);
 				Destroy (BeckLigtEhplosion3, 0.5f);
 				
-				BigBeckLigtExplosion2 = (GameObject)Instantiate(Bomb_Light02, new Vector3 (X, Y, 0), transform.rotation);
+				BigBeckLigtExplosion2 = Instantiate(Bomb_Light02, new Vector3 (X, Y, 0), transform.rotation);
 				BigBeckLigtExplosion2.name = "BigBeckLigtExplosion2";
 				BigBeckLigtExplosion2.transform.localScale = BigBeckLigtExplosion2.transform.localScale +  new Vector3(1.5f, 1.5f, 0);
 				
@@ -105,14 +105,14 @@ public class ForEnemyBeck3 : MonoBehaviour {
 				Destroy (BigBeckLigtExplosion2, 0.1f);
 				
 				
-				ExplosionBoat01 = (GameObject)Instantiate (ExplosionBoat0, new Vector3 (x, y - 0.25f, 0), transform.rotation);
+				ExplosionBoat01 = Instantiate (ExplosionBoat0, new Vector3 (x, y - 0.25f, 0), transform.rotation);
 				ExplosionBoat01.name = "ExplosionBoat01";
 				// PovorotFlag 2 adds -2 to this effect's x scale, which mirrors it when the
 				// prefab's x scale is 1.
 				if (gameObject.GetComponentInParent<EnemyTrese>().PovorotFlag == 2) ExplosionBoat01.transform.localScale = ExplosionBoat01.transform.localScale + new Vector3(-2, 0, 0);
 				Destroy (ExplosionBoat01, 0.1f);
 				
-				ExplosionBoat1 = (GameObject)Instantiate (ExplosionBoat, new Vector3 (x, y - 0.25f, 0), transform.rotation);
+				ExplosionBoat1 = Instantiate (ExplosionBoat, new Vector3 (x, y - 0.25f, 0), transform.rotation);
 				ExplosionBoat1.name = "ExplosionBoat1";
 				// This effect adds -2.1 instead, so a prefab with x scale 1.05 flips to -1.05.
 				if (gameObject.GetComponentInParent<EnemyTrese>().PovorotFlag == 2) ExplosionBoat1.transform.localScale = ExplosionBoat1.transform.localScale + new Vector3(-2.1f, 0, 0);

@@ -26,7 +26,7 @@ public class ForExplosionShip : MonoBehaviour {
 			float X; X = coll.transform.position.x;
 			float Y; Y = coll.transform.position.y;
 			
-			RocetBeckLigtEhplosion = (GameObject)Instantiate(Rocet_Light, new Vector3(X,Y, 0), transform.rotation);
+			RocetBeckLigtEhplosion = Instantiate(Rocet_Light, new Vector3(X,Y, 0), transform.rotation);
 			RocetBeckLigtEhplosion.name = "RocetBeckLigtEhplosion";
 			RocetBeckLigtEhplosion.transform.localScale = RocetBeckLigtEhplosion.transform.localScale +  new Vector3(1.5f, 1.5f, 0);
 			
@@ -34,7 +34,7 @@ public class ForExplosionShip : MonoBehaviour {
 			Destroy (RocetBeckLigtEhplosion, 0.15f);
 			
 
-			RocetBigBeckLigtExplosion = (GameObject)Instantiate(Rocet_Light02, new Vector3 (X, Y, 0), transform.rotation);
+			RocetBigBeckLigtExplosion = Instantiate(Rocet_Light02, new Vector3 (X, Y, 0), transform.rotation);
 			RocetBigBeckLigtExplosion.name = "RocetBigBeckLigtExplosion";
 			// Adds to the prefab's scale, so a 1x1 prefab becomes 2x2.
 			RocetBigBeckLigtExplosion.transform.localScale = RocetBigBeckLigtExplosion.transform.localScale +  new Vector3(1, 1, 0);

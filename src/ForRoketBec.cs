@@ -32,7 +32,7 @@ public class ForRoketBec : MonoBehaviour {
         RoketRelativeVertikalSpeed = 0.4f; 
 	
 	//Разбрасывание блёсок по воде
-	Rocet_Air1 = (GameObject)Instantiate(Rocet_Air , transform.position, transform.rotation);
+	Rocet_Air1 = Instantiate(Rocet_Air , transform.position, transform.rotation);
 	// Z 1 places the spawned effects at a fixed depth. The blink later moves the light between
 	// depths -1 and 4.
 	Rocet_Air1.transform.position = new Vector3(Rocet_Air1.transform.position.x, Rocet_Air1.transform.position.y, 1);
@@ -41,7 +41,7 @@ public class ForRoketBec : MonoBehaviour {
     Rocet_Air1.transform.parent = gameObject.transform;
 
 	//Разбрасывание ракеты по воде
-	Roketpic1 = (GameObject)Instantiate(Roketpic , transform.position, transform.rotation);
+	Roketpic1 = Instantiate(Roketpic , transform.position, transform.rotation);
 	Roketpic1.transform.position = new Vector3(Roketpic1.transform.position.x, Roketpic1.transform.position.y, 1);
     Roketpic1.name = "Roketpic1";   
     Roketpic1.transform.parent = gameObject.transform;
@@ -49,7 +49,7 @@ public class ForRoketBec : MonoBehaviour {
 	
 	// The prefab field is replaced by its own instance, so from here on the field points at the
 	// spawned light, not the prefab.
-	Roket_Light = (GameObject)Instantiate(Roket_Light , transform.position, transform.rotation);
+	Roket_Light = Instantiate(Roket_Light , transform.position, transform.rotation);
 		Roket_Light.transform.position = new Vector3(Roket_Light.transform.position.x, Roket_Light.transform.position.y, 1);
 	Roket_Light.name = "Roket_Light";   
 	Roket_Light.transform.parent = gameObject.transform;

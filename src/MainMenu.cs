@@ -26,9 +26,9 @@ public class MainMenu : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		StartBot2 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(StartBot, new UnityEngine.Vector3(2.36f, -0.14f, 0), transform.rotation);
+		StartBot2 = UnityEngine.Object.Instantiate(StartBot, new UnityEngine.Vector3(2.36f, -0.14f, 0), transform.rotation);
 		StartBot2.name = "StartBot2";
-		ExitBot2 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(ExitBot, new UnityEngine.Vector3(2.36f, -0.85f, 0), transform.rotation);
+		ExitBot2 = UnityEngine.Object.Instantiate(ExitBot, new UnityEngine.Vector3(2.36f, -0.85f, 0), transform.rotation);
 		ExitBot2.name = "ExitBot2";
 	}
 

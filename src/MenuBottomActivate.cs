@@ -34,7 +34,7 @@ public class MenuBottomActivate : MonoBehaviour {
 	{
 		// The idle pause button is found later by this exact name, so renaming it breaks the swap
 		// to the pressed button.
-		MenuBottomDeactivate1 =  (GameObject) Instantiate(MenuBottomDeactivate, new Vector3(0f,-2.1f,0f), transform.rotation);
+		MenuBottomDeactivate1 = Instantiate(MenuBottomDeactivate, new Vector3(0f,-2.1f,0f), transform.rotation);
 		MenuBottomDeactivate1.name="MenuBottomDeactivate";
 		MenuBottomDeactivate1.transform.parent=gameObject.transform; 
 	}
@@ -55,7 +55,7 @@ public class MenuBottomActivate : MonoBehaviour {
 				RoundPause=1;
 				MenuBotDestroy = GameObject.Find("MenuBottomDeactivate");
 				Destroy(MenuBotDestroy);
-				MenuBottomActivate1 =  (GameObject) Instantiate(d, new Vector3(0f,-2.1f,0f), transform.rotation);
+				MenuBottomActivate1 = Instantiate(d, new Vector3(0f,-2.1f,0f), transform.rotation);
 				MenuBottomActivate1.name="MenuBottomActivate";
 				Kartinka = GameObject.Find("Dead1");
 				if(Kartinka!=null)
@@ -83,7 +83,7 @@ public class MenuBottomActivate : MonoBehaviour {
 			Destroy(MenuBotDestroy);
 			if (RoundPause==1)
 			{
-				MenuBottomDeactivate1 =  (GameObject) Instantiate(MenuBottomDeactivate, new Vector3(0f,-2.1f,0f), transform.rotation);
+				MenuBottomDeactivate1 = Instantiate(MenuBottomDeactivate, new Vector3(0f,-2.1f,0f), transform.rotation);
 				MenuBottomDeactivate1.name="MenuBottomDeactivate";
 				MenuBottomDeactivate1.transform.parent=gameObject.transform;
 				RoundPause=2;
@@ -95,13 +95,13 @@ public class MenuBottomActivate : MonoBehaviour {
 			
 			// Stops ship steering input for as long as the menu is shown.
 			All.ShipVechicle=0;
-			MainBot2 =  (GameObject) Instantiate(MainBot, new Vector3(0f,1.11f,0f), transform.rotation);
+			MainBot2 = Instantiate(MainBot, new Vector3(0f,1.11f,0f), transform.rotation);
 			MainBot2.name="MainBot2";
-			ResumeBot2 =  (GameObject) Instantiate(ResumeBot, new Vector3(0f,0.33f,0f), transform.rotation);
+			ResumeBot2 = Instantiate(ResumeBot, new Vector3(0f,0.33f,0f), transform.rotation);
 			ResumeBot2.name="ResumeBot2";
-			RestBot2 =  (GameObject) Instantiate(RestBot, new Vector3(0f,-0.42f,0f), transform.rotation);
+			RestBot2 = Instantiate(RestBot, new Vector3(0f,-0.42f,0f), transform.rotation);
 			RestBot2.name="RestBot2";
-			ExitBot2 =  (GameObject) Instantiate(ExitBot, new Vector3(0f,-1.2f,0f), transform.rotation);
+			ExitBot2 = Instantiate(ExitBot, new Vector3(0f,-1.2f,0f), transform.rotation);
 			ExitBot2.name="ExitBot2";
 			// Advances at once so the buttons are built only once.
 			RoundPause=3;

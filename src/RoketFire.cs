@@ -48,7 +48,7 @@ public class RoketFire : MonoBehaviour {
 			if(RocetNumberPoiskFlag==0){FindRocet=GameObject.Find("RoketBec10");if (FindRocet==null){NumRocet=0;RocetNumberPoiskFlag=1;}} 
 			if(RocetNumberPoiskFlag==0){FindRocet=GameObject.Find("RoketBec11");if (FindRocet==null){NumRocet=1;RocetNumberPoiskFlag=1;}}
 			if(RocetNumberPoiskFlag==0){FindRocet=GameObject.Find("RoketBec12");if (FindRocet==null){NumRocet=2;RocetNumberPoiskFlag=1;}}
-			RoketBec1=  (GameObject) Instantiate(RoketBec, new Vector3(FireCoordinate,YBoatPosition+0.12f,4f), transform.rotation);
+			RoketBec1= Instantiate(RoketBec, new Vector3(FireCoordinate,YBoatPosition+0.12f,4f), transform.rotation);
 			RoketBec1.name = "RoketBec1"+NumRocet;
 			FlagRoketIsLive=2;
 			

@@ -42,9 +42,9 @@ public class Ship : MonoBehaviour {
 	}
 	public void Start () { 
 		
-		Ship1=  (GameObject) Instantiate(e, new Vector3(0f,1.345f,1f), transform.rotation);
+		Ship1= Instantiate(e, new Vector3(0f,1.345f,1f), transform.rotation);
 		Ship1.transform.parent=gameObject.transform; //Agitirovat' Ship
-		ShipBec1=  (GameObject) Instantiate(ShipBec, new Vector3(-0.01f,1.65f,4f), transform.rotation); 
+		ShipBec1= Instantiate(ShipBec, new Vector3(-0.01f,1.65f,4f), transform.rotation); 
 		ShipBec1.transform.parent=Ship1.transform; //Agitirovat' Bec
 		ShipBec1.name = "ShipBec1";
 	
@@ -58,20 +58,20 @@ public class Ship : MonoBehaviour {
 		   // start.
 		   if(nuzenRadar==0)
 			{
-				RadarP1=  (GameObject) Instantiate(RadarP0, new Vector3(0f,-0.23f,1f), transform.rotation);
+				RadarP1= Instantiate(RadarP0, new Vector3(0f,-0.23f,1f), transform.rotation);
 				RadarP1.name = "RadarP1";
 				// Rings start fully transparent and fade in in turn.
 				int transsparent=0;
 				Color temp=RadarP1.renderer.material.color;
 				temp.a=transsparent;
 				RadarP1.renderer.material.color=temp;			
-				Radar01=  (GameObject) Instantiate(Radar0, new Vector3(0f,-0.23f,1f), transform.rotation);
+				Radar01= Instantiate(Radar0, new Vector3(0f,-0.23f,1f), transform.rotation);
 				Radar01.name = "Radar01";
 				int transsparent0=0;
 				Color temp0=Radar01.renderer.material.color;
 				temp0.a=transsparent0;
 				Radar01.renderer.material.color=temp0;
-				Radar1=  (GameObject) Instantiate(Radar, new Vector3(0f,-0.23f,1f), transform.rotation);
+				Radar1= Instantiate(Radar, new Vector3(0f,-0.23f,1f), transform.rotation);
 				Radar1.name = "Radar1";
 				int transsparent1=0;
 				Color temp1=Radar1.renderer.material.color;

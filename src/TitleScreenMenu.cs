@@ -17,7 +17,7 @@ public class TitleScreenMenu : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		MainBot2 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(MainBot, new UnityEngine.Vector3(-2.46f, -1.88f, 0), transform.rotation);
+		MainBot2 = UnityEngine.Object.Instantiate(MainBot, new UnityEngine.Vector3(-2.46f, -1.88f, 0), transform.rotation);
 		MainBot2.name = "MainBot2";
 	}
 

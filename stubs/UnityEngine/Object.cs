@@ -35,9 +35,6 @@ namespace UnityEngine
 			return (T)(original is GameObject ? clone : (Object)clone.components[source.components.IndexOf((Component)(object)original)]);
 		}
 
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) =>
-			Instantiate<Object>(original, position, rotation);
-
 		// Takes effect at the end of the frame, or once t seconds of game time have passed.
 		public static void Destroy(Object obj, float t = 0)
 		{
