@@ -173,18 +173,15 @@ public class Ship : MonoBehaviour {
 		// Snaps the ship back to the border; movement is skipped on a frame where it is outside.
 		if(Ship1.transform.position.x<LeftBorderFlag)
 		{
-			// Matches LeftBorderFlag; change both together.
-			int a=-3;
 			Vector3 temp=Ship1.transform.position;
-			temp.x=a;
+			temp.x=LeftBorderFlag;
 			Ship1.transform.position=temp;
 		}
 		
 		if(Ship1.transform.position.x>RigtBorderFlag)
 		{
-			int a=3;
 			Vector3 temp=Ship1.transform.position;
-			temp.x=a;
+			temp.x=RigtBorderFlag;
 			Ship1.transform.position=temp;	
 		}
 		
