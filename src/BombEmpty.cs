@@ -67,19 +67,17 @@ static public int isEnemyShot = 0;
 		// 4, and the counter resets, giving an 80-frame cycle.
 		if(LightFlag == 40)
 		{
-          int zs = -1;
           Vector3 RazmerS;
         RazmerS = Bomb_Light.transform.position;
-        RazmerS.z = zs;
+        RazmerS.z = -1;
         Bomb_Light.transform.position = RazmerS;
 		}
 		
 		if(LightFlag == 80)
 		{
-          int zs = 4;
           Vector3 RazmerS;
         RazmerS = Bomb_Light.transform.position;
-        RazmerS.z = zs;
+        RazmerS.z = 4;
         Bomb_Light.transform.position = RazmerS;
 			LightFlag = 0;
 		}

@@ -85,14 +85,12 @@ public class EnemyDose : MonoBehaviour {
 		if(EnemyBeck.transform.position.x<LeftBorderFlag){
 			EnemyUnoVehicle *=-1;
 			// The attached air object is moved one unit opposite to the new direction.
-			float ball=EnemyAir.transform.position.x-1;
 			Vector3 pos=EnemyAir.transform.position;
-			pos.x=ball;
+			pos.x-=1;
 			EnemyAir.transform.position=pos;
 			
-			float har=LeftBorderFlag;
 			Vector3 pos1=EnemyBeck.transform.position;
-			pos1.x=har;
+			pos1.x=LeftBorderFlag;
 			EnemyBeck.transform.position=pos1;
 			
 			// Scale steps must match the amount added in Start, or the sprite drifts in width with
@@ -102,32 +100,28 @@ public class EnemyDose : MonoBehaviour {
 			
 			StartEnemyBeckY = Random.value + Random.value;
 			StartEnemyBeckY *=-1;
-			float nash=StartEnemyBeckY;
 			Vector3 pos2=EnemyBeck.transform.position;
-			pos2.y=nash;
+			pos2.y=StartEnemyBeckY;
 			EnemyBeck.transform.position=pos2;
 			}
 			
 
 		if(EnemyBeck.transform.position.x>RigtBorderFlag){
 			EnemyUnoVehicle *=-1;
-			float ball=EnemyAir.transform.position.x+1;
 			Vector3 pos=EnemyAir.transform.position;
-			pos.x=ball;
+			pos.x+=1;
 			EnemyAir.transform.position=pos;
 		
 			Enemypic.transform.localScale += new Vector3(-2.4f, 0, 0);
 			PovorotFlag=1;
 			
-			float cos=RigtBorderFlag;
 			Vector3 pos1=EnemyBeck.transform.position;
-			pos1.x=cos;
+			pos1.x=RigtBorderFlag;
 			EnemyBeck.transform.position=pos1;
 			StartEnemyBeckY = Random.value + Random.value;
 			StartEnemyBeckY *=-1;
-			float nash=StartEnemyBeckY;
 			Vector3 pos2=EnemyBeck.transform.position;
-			pos2.y=nash;
+			pos2.y=StartEnemyBeckY;
 			EnemyBeck.transform.position=pos2;
 			}
 			// Movement stops during a pause, but the border checks above still run.

@@ -78,14 +78,12 @@ public class EnemyTrese : MonoBehaviour {
 		// picks a new depth from 0 to -2.
 		if(EnemyBeck.transform.position.x<LeftBorderFlag){
 			EnemyUnoVehicle *=-1;
-			float ball=EnemyAir.transform.position.x-1;
 			Vector3 pos=EnemyAir.transform.position;
-			pos.x=ball;
+			pos.x-=1;
 			EnemyAir.transform.position=pos;
 			
-			float har=LeftBorderFlag;
 			Vector3 pos1=EnemyBeck.transform.position;
-			pos1.x=har;
+			pos1.x=LeftBorderFlag;
 			EnemyBeck.transform.position=pos1;
 			
 			Enemypic.transform.localScale += new Vector3(2, 0, 0);
@@ -93,32 +91,28 @@ public class EnemyTrese : MonoBehaviour {
 			
 			StartEnemyBeckY = Random.value + Random.value;
 			StartEnemyBeckY *=-1;
-			float nash=StartEnemyBeckY;
 			Vector3 pos2=EnemyBeck.transform.position;
-			pos2.y=nash;
+			pos2.y=StartEnemyBeckY;
 			EnemyBeck.transform.position=pos2;
 			}
 			
 
 		if(EnemyBeck.transform.position.x>RigtBorderFlag){
 			EnemyUnoVehicle *=-1;
-			float ball=EnemyAir.transform.position.x+1;
 			Vector3 pos=EnemyAir.transform.position;
-			pos.x=ball;
+			pos.x+=1;
 			EnemyAir.transform.position=pos;
 		
 			Enemypic.transform.localScale += new Vector3(-2, 0, 0);
 			PovorotFlag=1;
 			
-			float cos=RigtBorderFlag;
 			Vector3 pos1=EnemyBeck.transform.position;
-			pos1.x=cos;
+			pos1.x=RigtBorderFlag;
 			EnemyBeck.transform.position=pos1;
 			StartEnemyBeckY = Random.value + Random.value;
 			StartEnemyBeckY *=-1;
-			float nash=StartEnemyBeckY;
 			Vector3 pos2=EnemyBeck.transform.position;
-			pos2.y=nash;
+			pos2.y=StartEnemyBeckY;
 			EnemyBeck.transform.position=pos2;
 			}
 			// No movement while paused, but the border handling above still runs.

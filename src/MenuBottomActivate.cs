@@ -120,9 +120,8 @@ public class MenuBottomActivate : MonoBehaviour {
 					if(hit.collider.name=="MainBot2")
 					{
 						MenuBotDestroy = GameObject.Find("MainBot2");
-						float a=0.5f;
 						Color temp=MenuBotDestroy.renderer.material.color;
-						a=temp.a=a;
+						temp.a=0.5f;
 						MenuBotDestroy.renderer.material.color=temp;
 					}
 					
@@ -132,24 +131,21 @@ public class MenuBottomActivate : MonoBehaviour {
 						Kartinka = GameObject.Find("Dead1");
 						if(Kartinka!=null)
 						{
-							int a=1;
 							Vector3 temp = Kartinka.transform.position;
-							temp.z = a;
+							temp.z = 1;
 							Kartinka.transform.position = temp;
 						} //if(Kartinka!=null)
 						Kartinka = GameObject.Find("Win1");
 						if(Kartinka!=null)
 						{
-							int a=1;
 							Vector3 temp = Kartinka.transform.position;
-							temp.z = a;
+							temp.z = 1;
 							Kartinka.transform.position = temp;
 						} //if(Kartinka!=null)
 						
 						MenuBotDestroy = GameObject.Find("ResumeBot2");
-						float alpha=0.5f;
 						Color color=MenuBotDestroy.renderer.material.color;
-						alpha=color.a=alpha;
+						color.a=0.5f;
 						MenuBotDestroy.renderer.material.color=color;
 						//MainBot
 						MenuBotDestroy = GameObject.Find("MainBot2");
@@ -169,18 +165,16 @@ public class MenuBottomActivate : MonoBehaviour {
 					if(hit.collider.name=="RestBot2")
 					{
 						MenuBotDestroy = GameObject.Find("RestBot2");
-						float a=0.5f;
 						Color temp=MenuBotDestroy.renderer.material.color;
-						a=temp.a=a;
+						temp.a=0.5f;
 						MenuBotDestroy.renderer.material.color=temp;
 					}
 					//-Rest
 					if(hit.collider.name=="ExitBot2")
 					{	
 						ExitBot2 = GameObject.Find("ExitBot2");
-						float a=0.5f;
 						Color temp=ExitBot2.renderer.material.color;
-						a=temp.a=a;
+						temp.a=0.5f;
 						ExitBot2.renderer.material.color=temp;
 					}
 				} //if(hit.collider!=null)
@@ -198,9 +192,8 @@ public class MenuBottomActivate : MonoBehaviour {
 					if (!(hit.collider.name=="ExitBot2"))
 					{
 						ExitBot2 = GameObject.Find("ExitBot2");
-						int a=1;
 						Color temp=ExitBot2.renderer.material.color;
-						temp.a=a;
+						temp.a=1;
 						ExitBot2.renderer.material.color=temp;
 					}
 					
@@ -216,9 +209,8 @@ public class MenuBottomActivate : MonoBehaviour {
 					if (!(hit.collider.name=="MainBot2"))
 					{
 						ExitBot2 = GameObject.Find("MainBot2");
-						int a=1;
 						Color temp=ExitBot2.renderer.material.color;
-						temp.a=a;
+						temp.a=1;
 						ExitBot2.renderer.material.color=temp;
 					}
 					
@@ -242,9 +234,8 @@ public class MenuBottomActivate : MonoBehaviour {
 					if (!(hit.collider.name=="RestBot2"))
 					{
 						ExitBot2 = GameObject.Find("RestBot2");
-						int a=1;
 						Color temp=ExitBot2.renderer.material.color;
-						temp.a=a;
+						temp.a=1;
 						ExitBot2.renderer.material.color=temp;
 					}
 				}//(hit.collider!=null)

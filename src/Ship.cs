@@ -61,21 +61,18 @@ public class Ship : MonoBehaviour {
 				RadarP1= Instantiate(RadarP0, new Vector3(0f,-0.23f,1f), transform.rotation);
 				RadarP1.name = "RadarP1";
 				// Rings start fully transparent and fade in in turn.
-				int transsparent=0;
 				Color temp=RadarP1.renderer.material.color;
-				temp.a=transsparent;
+				temp.a=0;
 				RadarP1.renderer.material.color=temp;			
 				Radar01= Instantiate(Radar0, new Vector3(0f,-0.23f,1f), transform.rotation);
 				Radar01.name = "Radar01";
-				int transsparent0=0;
 				Color temp0=Radar01.renderer.material.color;
-				temp0.a=transsparent0;
+				temp0.a=0;
 				Radar01.renderer.material.color=temp0;
 				Radar1= Instantiate(Radar, new Vector3(0f,-0.23f,1f), transform.rotation);
 				Radar1.name = "Radar1";
-				int transsparent1=0;
 				Color temp1=Radar1.renderer.material.color;
-				temp1.a=transsparent1;
+				temp1.a=0;
 				Radar1.renderer.material.color=temp1;
 				RadarCheckP=0;
 				RadarCheck0=0;
@@ -99,7 +96,7 @@ public class Ship : MonoBehaviour {
 			{
 				float a=RadarP1.renderer.material.color.a+0.02f;
 				Color temp=RadarP1.renderer.material.color;
-				a=temp.a=a;
+				temp.a=a;
 				RadarP1.renderer.material.color=temp;
 			}
 			if(RadarP1.renderer.material.color.a>=0.5f) RadarCheckP=1;
@@ -107,7 +104,7 @@ public class Ship : MonoBehaviour {
 			{
 				float a=RadarP1.renderer.material.color.a-0.02f;
 				Color temp=RadarP1.renderer.material.color;
-				a=temp.a=a;
+				temp.a=a;
 				RadarP1.renderer.material.color=temp;
 			}
 			
@@ -120,7 +117,7 @@ public class Ship : MonoBehaviour {
 			{
 				float a=Radar01.renderer.material.color.a+0.016f;
 				Color temp=Radar01.renderer.material.color;
-				a=temp.a=a;
+				temp.a=a;
 				Radar01.renderer.material.color=temp;
 			}
 			if(Radar01.renderer.material.color.a>=0.4f) RadarCheck0=1;
@@ -128,7 +125,7 @@ public class Ship : MonoBehaviour {
 			{
 				float a=Radar01.renderer.material.color.a-0.016f;
 				Color temp=Radar01.renderer.material.color;
-				a=temp.a=a;
+				temp.a=a;
 				Radar01.renderer.material.color=temp;
 			}
 			
@@ -139,7 +136,7 @@ public class Ship : MonoBehaviour {
 			{
 				float a=Radar1.renderer.material.color.a+0.012f;
 				Color temp=Radar1.renderer.material.color;
-				a=temp.a=a;
+				temp.a=a;
 				Radar1.renderer.material.color=temp;
 			}
 			if(Radar1.renderer.material.color.a>=0.3f) RadarCheck=1;
@@ -148,7 +145,7 @@ public class Ship : MonoBehaviour {
 				// Last ring fades out more slowly, 0.005 per frame, so the pulse lingers.
 				float a=Radar1.renderer.material.color.a-0.005f;
 				Color temp=Radar1.renderer.material.color;
-				a=temp.a=a;
+				temp.a=a;
 				Radar1.renderer.material.color=temp;
 			}
 		}
