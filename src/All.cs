@@ -205,9 +205,9 @@ public class All : MonoBehaviour {
 				
 				// Starts the label fully transparent, so the fade below begins from alpha 0.
 				if(RoundNumbVisionDopCheck==0){
-					Color c_Four = RoundNumbVisionDop.renderer.material.color;
-					c_Four.a = 0;
-					RoundNumbVisionDop.renderer.material.color = c_Four;
+					Color c_Transparent = RoundNumbVisionDop.renderer.material.color;
+					c_Transparent.a = 0;
+					RoundNumbVisionDop.renderer.material.color = c_Transparent;
 					RoundNumbVisionDopCheck =1;
 				}
 				
@@ -216,145 +216,145 @@ public class All : MonoBehaviour {
 				// 10/10 = 1 gives r1. Each digit is created with alpha 0.
 				if(RoundFlag/10==0){
 					RDesyatky = Instantiate(r0, new Vector3(RDesyatkyX, 0, 0), transform.rotation);
-					Color c_Four = RDesyatky.renderer.material.color;
-					c_Four.a = 0;
-					RDesyatky.renderer.material.color = c_Four;
+					Color c_Transparent = RDesyatky.renderer.material.color;
+					c_Transparent.a = 0;
+					RDesyatky.renderer.material.color = c_Transparent;
 					RDesyatky.name = "RDesyatky";
 				}
 				if(RoundFlag/10==1){
 					RDesyatky = Instantiate(r1, new Vector3(RDesyatkyX, 0, 0), transform.rotation);
 					RDesyatky.name = "RDesyatky";
-					Color c_Four = RDesyatky.renderer.material.color;
-					c_Four.a = 0;
-					RDesyatky.renderer.material.color = c_Four;
+					Color c_Transparent = RDesyatky.renderer.material.color;
+					c_Transparent.a = 0;
+					RDesyatky.renderer.material.color = c_Transparent;
 				}
 				if(RoundFlag/10==2){
 					RDesyatky = Instantiate(r2, new Vector3(RDesyatkyX, 0, 0), transform.rotation);
 					RDesyatky.name = "RDesyatky";
-					Color c_Four = RDesyatky.renderer.material.color;
-					c_Four.a = 0;
-					RDesyatky.renderer.material.color = c_Four;
+					Color c_Transparent = RDesyatky.renderer.material.color;
+					c_Transparent.a = 0;
+					RDesyatky.renderer.material.color = c_Transparent;
 				}
 				if(RoundFlag/10==3){
 					RDesyatky = Instantiate(r3, new Vector3(RDesyatkyX, 0, 0), transform.rotation);
 					RDesyatky.name = "RDesyatky";
-					Color c_Four = RDesyatky.renderer.material.color;
-					c_Four.a = 0;
-					RDesyatky.renderer.material.color = c_Four;
+					Color c_Transparent = RDesyatky.renderer.material.color;
+					c_Transparent.a = 0;
+					RDesyatky.renderer.material.color = c_Transparent;
 				}
 				if(RoundFlag/10==4){
 					RDesyatky = Instantiate(r4, new Vector3(RDesyatkyX, 0, 0), transform.rotation);
 					RDesyatky.name = "RDesyatky";
-					Color c_Four = RDesyatky.renderer.material.color;
-					c_Four.a = 0;
-					RDesyatky.renderer.material.color = c_Four;
+					Color c_Transparent = RDesyatky.renderer.material.color;
+					c_Transparent.a = 0;
+					RDesyatky.renderer.material.color = c_Transparent;
 				}
 				if(RoundFlag/10==5){
 					RDesyatky = Instantiate(r5, new Vector3(RDesyatkyX, 0, 0), transform.rotation);
 					RDesyatky.name = "RDesyatky";
-					Color c_Four = RDesyatky.renderer.material.color;
-					c_Four.a = 0;
-					RDesyatky.renderer.material.color = c_Four;
+					Color c_Transparent = RDesyatky.renderer.material.color;
+					c_Transparent.a = 0;
+					RDesyatky.renderer.material.color = c_Transparent;
 				}
 				if(RoundFlag/10==6){
 					RDesyatky = Instantiate(r6, new Vector3(RDesyatkyX, 0, 0), transform.rotation);
 					RDesyatky.name = "RDesyatky";
-					Color c_Four = RDesyatky.renderer.material.color;
-					c_Four.a = 0;
-					RDesyatky.renderer.material.color = c_Four;
+					Color c_Transparent = RDesyatky.renderer.material.color;
+					c_Transparent.a = 0;
+					RDesyatky.renderer.material.color = c_Transparent;
 				}
 				if(RoundFlag/10==7){
 					RDesyatky = Instantiate(r7, new Vector3(RDesyatkyX, 0, 0), transform.rotation);
 					RDesyatky.name = "RDesyatky";
-					Color c_Four = RDesyatky.renderer.material.color;
-					c_Four.a = 0;
-					RDesyatky.renderer.material.color = c_Four;
+					Color c_Transparent = RDesyatky.renderer.material.color;
+					c_Transparent.a = 0;
+					RDesyatky.renderer.material.color = c_Transparent;
 				}
 				if(RoundFlag/10==8){
 					RDesyatky = Instantiate(r8, new Vector3(RDesyatkyX, 0, 0), transform.rotation);
 					RDesyatky.name = "RDesyatky";
-					Color c_Four = RDesyatky.renderer.material.color;
-					c_Four.a = 0;
-					RDesyatky.renderer.material.color = c_Four;
+					Color c_Transparent = RDesyatky.renderer.material.color;
+					c_Transparent.a = 0;
+					RDesyatky.renderer.material.color = c_Transparent;
 				}
 				if(RoundFlag/10==9){
 					RDesyatky = Instantiate(r9, new Vector3(RDesyatkyX, 0, 0), transform.rotation);
 					RDesyatky.name = "RDesyatky";
-					Color c_Four = RDesyatky.renderer.material.color;
-					c_Four.a = 0;
-					RDesyatky.renderer.material.color = c_Four;
+					Color c_Transparent = RDesyatky.renderer.material.color;
+					c_Transparent.a = 0;
+					RDesyatky.renderer.material.color = c_Transparent;
 				}
 				// Units digit as RoundFlag minus tens times 10. For round 10, 10 - 1*10 = 0
 				// selects r0; for round 7, 7 - 0 = 7 selects r7.
 				if(RoundFlag-RoundFlag/10*10==1){
 					REdinicy = Instantiate(r1, new Vector3(REdinicyX, 0, 0), transform.rotation);
 					REdinicy.name = "REdinicy";
-					Color c_Four = REdinicy.renderer.material.color;
-					c_Four.a = 0;
-					REdinicy.renderer.material.color = c_Four;
+					Color c_Transparent = REdinicy.renderer.material.color;
+					c_Transparent.a = 0;
+					REdinicy.renderer.material.color = c_Transparent;
 				}
 				if(RoundFlag-RoundFlag/10*10==2){
 					REdinicy = Instantiate(r2, new Vector3(REdinicyX, 0, 0), transform.rotation);
 					REdinicy.name = "REdinicy";
-					Color c_Four = REdinicy.renderer.material.color;
-					c_Four.a = 0;
-					REdinicy.renderer.material.color = c_Four;
+					Color c_Transparent = REdinicy.renderer.material.color;
+					c_Transparent.a = 0;
+					REdinicy.renderer.material.color = c_Transparent;
 				}
 				if(RoundFlag-RoundFlag/10*10==3){
 					REdinicy = Instantiate(r3, new Vector3(REdinicyX, 0, 0), transform.rotation);
 					REdinicy.name = "REdinicy";
-					Color c_Four = REdinicy.renderer.material.color;
-					c_Four.a = 0;
-					REdinicy.renderer.material.color = c_Four;
+					Color c_Transparent = REdinicy.renderer.material.color;
+					c_Transparent.a = 0;
+					REdinicy.renderer.material.color = c_Transparent;
 				}
 				if(RoundFlag-RoundFlag/10*10==4){
 					REdinicy = Instantiate(r4, new Vector3(REdinicyX, 0, 0), transform.rotation);
 					REdinicy.name = "REdinicy";
-					Color c_Four = REdinicy.renderer.material.color;
-					c_Four.a = 0;
-					REdinicy.renderer.material.color = c_Four;
+					Color c_Transparent = REdinicy.renderer.material.color;
+					c_Transparent.a = 0;
+					REdinicy.renderer.material.color = c_Transparent;
 				}
 				if(RoundFlag-RoundFlag/10*10==5){
 					REdinicy = Instantiate(r5, new Vector3(REdinicyX, 0, 0), transform.rotation);
 					REdinicy.name = "REdinicy";
-					Color c_Four = REdinicy.renderer.material.color;
-					c_Four.a = 0;
-					REdinicy.renderer.material.color = c_Four;
+					Color c_Transparent = REdinicy.renderer.material.color;
+					c_Transparent.a = 0;
+					REdinicy.renderer.material.color = c_Transparent;
 				}
 				if(RoundFlag-RoundFlag/10*10==6){
 					REdinicy = Instantiate(r6, new Vector3(REdinicyX, 0, 0), transform.rotation);
 					REdinicy.name = "REdinicy";
-					Color c_Four = REdinicy.renderer.material.color;
-					c_Four.a = 0;
-					REdinicy.renderer.material.color = c_Four;
+					Color c_Transparent = REdinicy.renderer.material.color;
+					c_Transparent.a = 0;
+					REdinicy.renderer.material.color = c_Transparent;
 				}
 				if(RoundFlag-RoundFlag/10*10==7){
 					REdinicy = Instantiate(r7, new Vector3(REdinicyX, 0, 0), transform.rotation);
 					REdinicy.name = "REdinicy";
-					Color c_Four = REdinicy.renderer.material.color;
-					c_Four.a = 0;
-					REdinicy.renderer.material.color = c_Four;
+					Color c_Transparent = REdinicy.renderer.material.color;
+					c_Transparent.a = 0;
+					REdinicy.renderer.material.color = c_Transparent;
 				}
 				if(RoundFlag-RoundFlag/10*10==8){
 					REdinicy = Instantiate(r8, new Vector3(REdinicyX, 0, 0), transform.rotation);
 					REdinicy.name = "REdinicy";
-					Color c_Four = REdinicy.renderer.material.color;
-					c_Four.a = 0;
-					REdinicy.renderer.material.color = c_Four;
+					Color c_Transparent = REdinicy.renderer.material.color;
+					c_Transparent.a = 0;
+					REdinicy.renderer.material.color = c_Transparent;
 				}
 				if(RoundFlag-RoundFlag/10*10==9){
 					REdinicy = Instantiate(r9, new Vector3(REdinicyX, 0, 0), transform.rotation);
 					REdinicy.name = "REdinicy";
-					Color c_Four = REdinicy.renderer.material.color;
-					c_Four.a = 0;
-					REdinicy.renderer.material.color = c_Four;
+					Color c_Transparent = REdinicy.renderer.material.color;
+					c_Transparent.a = 0;
+					REdinicy.renderer.material.color = c_Transparent;
 				}
 				if(RoundFlag-RoundFlag/10*10==0){
 					REdinicy = Instantiate(r0, new Vector3(REdinicyX, 0, 0), transform.rotation);
 					REdinicy.name = "REdinicy";
-					Color c_Four = REdinicy.renderer.material.color;
-					c_Four.a = 0;
-					REdinicy.renderer.material.color = c_Four;
+					Color c_Transparent = REdinicy.renderer.material.color;
+					c_Transparent.a = 0;
+					REdinicy.renderer.material.color = c_Transparent;
 				}
 				
 				

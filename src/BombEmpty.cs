@@ -67,18 +67,18 @@ static public int isEnemyShot = 0;
 		// 4, and the counter resets, giving an 80-frame cycle.
 		if(LightFlag == 40)
 		{
-          Vector3 RazmerS;
-        RazmerS = Bomb_Light.transform.position;
-        RazmerS.z = -1;
-        Bomb_Light.transform.position = RazmerS;
+          Vector3 LightPosition;
+        LightPosition = Bomb_Light.transform.position;
+        LightPosition.z = -1;
+        Bomb_Light.transform.position = LightPosition;
 		}
 		
 		if(LightFlag == 80)
 		{
-          Vector3 RazmerS;
-        RazmerS = Bomb_Light.transform.position;
-        RazmerS.z = 4;
-        Bomb_Light.transform.position = RazmerS;
+          Vector3 LightPosition;
+        LightPosition = Bomb_Light.transform.position;
+        LightPosition.z = 4;
+        Bomb_Light.transform.position = LightPosition;
 			LightFlag = 0;
 		}
 

@@ -63,8 +63,8 @@ public class Bottom : MonoBehaviour {
 			
 			// Only the first touch is read; a second finger never presses a button.
 			if(Input.GetTouch(0).phase == TouchPhase.Began ){
-			Ray rat=Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
-				RaycastHit2D hit=Physics2D.Raycast(rat.origin, rat.direction);
+			Ray ray=Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+				RaycastHit2D hit=Physics2D.Raycast(ray.origin, ray.direction);
 				if(hit.collider !=null){
 					// Buttons are matched by the names given in Start, so renaming an instance
 					// there breaks these checks.
@@ -105,8 +105,8 @@ public class Bottom : MonoBehaviour {
 			
 			// Lifting a finger over one button removes the opposite button's highlight.
 			if(Input.GetTouch(0).phase == TouchPhase.Ended){
-				Ray rat=Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
-				RaycastHit2D hit=Physics2D.Raycast(rat.origin, rat.direction);
+				Ray ray=Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+				RaycastHit2D hit=Physics2D.Raycast(ray.origin, ray.direction);
 				if(hit.collider !=null){
 					if(hit.collider.name == "BottonRight"){
 						BottomDestroy = GameObject.Find("LiteLeft");
